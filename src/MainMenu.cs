@@ -104,7 +104,6 @@ public GUIStyle veh1,veh2,veh3,veh4;
 	// Use this for initialization
 	void Start () {
 		PlayerPrefs.SetInt("stunttruck",0);
-		sound=true;
 		stageselection=false;
 		stageselectionchained=false;
 	}
