@@ -13,7 +13,7 @@ public class MenuScene {
 	public readonly MainMenu MainMenu;
 
 	/// <summary>Loads the menu scene on a 1024x768 screen over prefs saved by earlier play, each KEY=VALUE.</summary>
-	public MenuScene(IEnumerable<string> prefs){
+	public MenuScene(params string[] prefs){
 		// Loading a scene ends the one loaded before it.
 		if(loaded != null) loaded.Menu.SetActive(false);
 		loaded = this;
@@ -60,7 +60,7 @@ static class Program {
 		foreach(string arg in args){
 			(arg.Contains("=") ? prefs : taps).Add(arg);
 		}
-		MenuScene scene = new MenuScene(prefs);
+		MenuScene scene = new MenuScene(prefs.ToArray());
 		Console.WriteLine(scene.State());
 		foreach(string tap in taps){
 			string[] xy = tap.Split(',');
