@@ -230,7 +230,7 @@ public GUIStyle veh1,veh2,veh3,veh4;
 					Gamecontroller.SetActive(true);
 			}
 		GUI.DrawTexture(new Rect (originalWid-1796,originalHeig-953,210,81),unLockedtexture);
-			// Each block below handles one progress value. Only the block equal to "stageenables"
+			// Each block handles one progress value, the last 9 and up. Only the block for "stageenables"
 			// draws live buttons, for every stage up to that value. Every other block draws one
 			// locked placeholder for its own slot. Once progress is past a block, GUI.enabled is
 			// turned off so that placeholder does not react. When progress equals the block, the
@@ -436,10 +436,7 @@ public GUIStyle veh1,veh2,veh3,veh4;
 				}
 			}
 		GUI.enabled =true;
-			if(stageenables>9){
-				GUI.enabled=false;
-			}
-		if(stageenables==9){
+		if(stageenables>=9){
 			if(GUI.Button(new Rect(originalWid-1503, originalHeig-1127,154,219), "",STG2unloackstyle)){
 				Application.LoadLevel (1);
 			}
@@ -491,7 +488,7 @@ public GUIStyle veh1,veh2,veh3,veh4;
 		
 		
 		// Chained stage screen, driven by the same "stageenables" value. Slot 1 loads level 9, and
-		// slot n loads level 8+n for progress values 10 to 15.
+		// slot n loads level 8+n from progress 8+n up.
 		if(stageselectionchained){
 			GUI.DrawTexture(new Rect (0, 0,2063,1546),BGStagetexture2);
 			GUI.DrawTexture(new Rect (124, 179,1801,1271),BGStagetexture);
@@ -502,7 +499,7 @@ public GUIStyle veh1,veh2,veh3,veh4;
 				Application.LoadLevel (9);
 			}
 			GUI.DrawTexture(new Rect (originalWid-1796,originalHeig-953,210,81),unLockedtexture);
-			// Same pattern as the normal screen: the block equal to progress draws live buttons,
+			// Same pattern as the normal screen: the block for progress draws live buttons,
 			// and blocks below progress keep their placeholder disabled.
 			if(stageenables>10){
 				GUI.enabled=false;
@@ -625,10 +622,7 @@ public GUIStyle veh1,veh2,veh3,veh4;
 				}
 			}
 			GUI.enabled =true;
-			if(stageenables>15){
-				GUI.enabled=false;
-			}
-			if(stageenables==15){
+			if(stageenables>=15){
 				if(GUI.Button(new Rect(originalWid-1503, originalHeig-1127,154,219), "",STG2unloackstyle)){
 					Application.LoadLevel (10);
 				}

@@ -121,6 +121,12 @@ public class MenuTests {
 		scene.Tap(180, 250);
 		Assert.False(scene.Menu.activeSelf);
 		Assert.True(scene.Gameplaycameera.activeSelf && scene.Garadge.activeSelf && scene.Vehicle.activeSelf && scene.Gamecontroller.activeSelf);
+
+		// Progress past the last normal stage keeps every normal stage open.
+		scene = new MenuScene("Stageenables=10");
+		scene.Tap(800, 500);
+		scene.Tap(480, 500);
+		Assert.Equal(8, Application.loadedLevel);
 	}
 
 	[Fact]
@@ -137,6 +143,11 @@ public class MenuTests {
 		Assert.Equal(0, Application.loadedLevel);
 		scene.Tap(570, 250);
 		Assert.Equal(12, Application.loadedLevel);
+
+		scene = new MenuScene("Stageenables=16");
+		scene.Tap(800, 380);
+		scene.Tap(220, 500);
+		Assert.Equal(15, Application.loadedLevel);
 	}
 
 	// A placeholder below the progress must not take the tap meant for the live button drawn over
