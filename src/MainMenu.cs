@@ -50,8 +50,8 @@ public GUIStyle veh1,veh2,veh3,veh4;
 			Vehicle.SetActive (false);
 			Gamecontroller.SetActive(false);
 		}
-		// Background music starts only when the saved value is exactly 1. A missing key counts as
-		// on and is saved as 1.
+		// Background music starts when the saved value is exactly 1. A missing key counts as
+		// on: it is saved as 1 and the music starts too.
 		if(PlayerPrefs.HasKey("sound")){
 
 			if(PlayerPrefs.GetInt("sound") ==1){
@@ -64,6 +64,7 @@ public GUIStyle veh1,veh2,veh3,veh4;
 		}
 		else{
 				PlayerPrefs.SetInt("sound",1);
+				GetComponent<AudioSource>().Play();
 				sound=true;
 		}
 

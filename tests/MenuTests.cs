@@ -24,6 +24,7 @@ public class MenuTests {
 			Assert.True(PlayerPrefs.HasKey(key) && PlayerPrefs.GetInt(key) == 0, key);
 		}
 		Assert.Equal(1, PlayerPrefs.GetInt("sound"));
+		Assert.True(scene.Menu.GetComponent<AudioSource>().isPlaying);
 		Assert.Equal(1, PlayerPrefs.GetInt("veh"));
 		Assert.True(scene.Menu.activeSelf);
 		Assert.False(scene.MainMenu.stageselection || scene.MainMenu.stageselectionchained);
