@@ -131,7 +131,7 @@ public GUIStyle veh1,veh2,veh3,veh4;
 		scale.z = 1;
 		// The previous matrix is kept and restored at the end, so later GUI code is drawn
 		// unscaled.
-		Matrix4x4 svrMat = GUI.matrix; 
+		Matrix4x4 savedMatrix = GUI.matrix; 
 
 		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, scale);
 		// Read every call so progress saved while this object is alive shows at once.
@@ -665,7 +665,7 @@ public GUIStyle veh1,veh2,veh3,veh4;
 		}
 		// Restored after both screens so the scaling set at the top does not carry into other
 		// OnGUI callers.
-		GUI.matrix = svrMat; 
+		GUI.matrix = savedMatrix; 
 	}
 
 }
